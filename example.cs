@@ -1,0 +1,8 @@
+#:project src/JournalThumb.csproj
+using JournalThumb;
+
+foreach (string name in args)
+{
+   using var document = new Document(name);
+   Console.WriteLine($"opened {name}");
+}
